@@ -31,6 +31,23 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
+    public void HintPricesAndUnlockClipsFollowTheStage()
+    {
+        PlayerPrefs.SetInt("sceneData", 3);
+        PlayerPrefs.SetInt("firstStart", 4);
+        var boards = new[] { 3, 4, 15, 25 }.Select(Board).ToArray();
+        Host.Frame();
+        Assert.True(boards[0].lockanim.IsPlaying("uianim.idles"));
+        Assert.Equal(("30", "40"), (boards[2].coastHintDp.text, boards[3].coastHintDp.text));
+        boards[0].OpenHintBuyConfirm();
+        Assert.Equal("Buy a hint for free!", boards[0].ConfirmHintCoast.text);
+        boards[0].HintBuy();
+        Assert.Equal(1, ui.buyHintData);
+        foreach (var board in boards) board.AddFirstStartNumber();
+        Assert.Equal(5, ui.firstStart);
+    }
+
+    [Fact]
     public void BuyingAHintSpendsCoinsAndShowsTheEndImageLater()
     {
         PlayerPrefs.SetInt("coin", 50);
@@ -77,6 +94,7 @@ public class MenuTests : SceneTest
         snap.moveValue = 100;
         snap.gameObject.AddComponent<RectTransform>();
         var select = Make<SelectStageManager>();
+        page.buttonRight.SetActive(true);
         Host.Frame();
         Assert.Equal(-1260, snap.GetComponent<RectTransform>().anchoredPosition.x);
         Assert.Equal(new Vector3(10, 0, 0), select.transform.position);

@@ -298,9 +298,10 @@ public class StageTests : SceneTest
         roll.ActRockApear();
         Meet(monster.gameObject, roll);
         Assert.True(roll.anim.IsPlaying("anim.rock_move"));
+        roll.anim.Play("none");
         Meet(monster.gameObject, pond.transform);
         Meet(monster.gameObject, roll);
-        Assert.True(roll.anim.IsPlaying("anim.rock_move"));
+        Assert.True(roll.anim.IsPlaying("none"));
 
         ui.clearPage.SetActive(false);
         roll.MonsterKill();
