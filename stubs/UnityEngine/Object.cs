@@ -25,7 +25,7 @@ namespace UnityEngine
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             copy.transform.localScale = original.transform.localScale;
-            foreach (var component in original.components.Skip(1))
+            foreach (var component in original.components.Skip(1)) // the first is its Transform
             {
                 var clone = (Component)component.MemberwiseClone();
                 clone.gameObject = copy;
