@@ -93,9 +93,12 @@ namespace UnityEngine
 
         static List<Component> Live() => SceneManager.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).ToList();
 
-        static void Send(GameObject target, string methodName, params object[] args)
+        // Calls the method on each component of the object; tells whether any had it.
+        internal static bool Send(GameObject target, string methodName, params object[] args)
         {
-            foreach (var component in target.components.ToArray()) Call(component, methodName, args);
+            bool received = false;
+            foreach (var component in target.components.ToArray()) received |= Call(component, methodName, args);
+            return received;
         }
 
         // Calls the method of that name, public or private, as the engine calls a script's messages.

@@ -73,9 +73,7 @@ namespace UnityEngine
 
         void Send(string methodName, object[] args)
         {
-            bool received = false;
-            foreach (var component in components.ToArray()) received |= Host.Call(component, methodName, args);
-            if (!received) System.Console.Error.WriteLine("SendMessage " + methodName + " has no receiver!");
+            if (!Host.Send(this, methodName, args)) System.Console.Error.WriteLine("SendMessage " + methodName + " has no receiver!");
         }
 
         public static GameObject Find(string name) => SceneManager.objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy);
