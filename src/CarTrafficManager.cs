@@ -82,7 +82,8 @@ public class CarTrafficManager : MonoBehaviour
         SignApear(3);
         ghost[1].SetActive(true);
         Monster1Manager.GetInstance().move = false;
-        // The delayed anger coroutine runs on this component, so disabling it cancels the anger.
+        // The delayed anger coroutine runs on this component, so deactivating its object cancels
+        // the anger.
         StartCoroutine(Monster1Manager.GetInstance().MonAngryLater(1.5f));
 	}
 
