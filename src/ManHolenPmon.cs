@@ -5,7 +5,7 @@ public class ManHolenPmon : MonoBehaviour {
     public Animation anim;
     public GameObject someObj;
     public Transform store;
-    int p =0;
+    int touchNum = 0;
 	// Use this for initialization
 	
     void Awake()
@@ -22,10 +22,10 @@ public class ManHolenPmon : MonoBehaviour {
 	
     void OnMouseDown()
     {
-        if(p<4)
+        if(touchNum<4)
         anim.CrossFade("anim.pmon.defeat");
         else   anim.CrossFade("anim.pmonout");
-        p++;
+        touchNum++;
     }
 
     public void AnimIdle()
