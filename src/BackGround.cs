@@ -43,8 +43,7 @@ public class BackGround : MonoBehaviour
         // movePosition or this throws.
         positionNum = backNum;
         Vector3 pos = transform.position;
-        float d = speed * Time.deltaTime;
-        transform.position = Vector3.MoveTowards(pos, movePosition[positionNum], d);
+        transform.position = Vector3.MoveTowards(pos, movePosition[positionNum], speed * Time.deltaTime);
         if(pos == movePosition[positionNum])
         {
             move = false;

@@ -21,7 +21,6 @@ public class MoveObject : MonoBehaviour {
     void OnMouseDrag()
     {
         Vector3 curPos3D = new Vector3(Input.mousePosition.x - posX, Input.mousePosition.y - posY, dist.z);
-         Vector3 worldPos = Camera.main.ScreenToWorldPoint(curPos3D);
-         transform.position = worldPos;
+         transform.position = Camera.main.ScreenToWorldPoint(curPos3D);
     }
 }

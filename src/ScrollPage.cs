@@ -21,10 +21,7 @@ public class ScrollPage : MonoBehaviour {
     {
         if (viewNumber < totalViewNumber)
         {
-            Vector3 startPosition = transform.position;
-            float step = speed * Time.deltaTime;
-
-            transform.position = Vector3.MoveTowards(startPosition, movePosition[viewNumber], step);
+            transform.position = Vector3.MoveTowards(transform.position, movePosition[viewNumber], speed * Time.deltaTime);
 
         }
     }
